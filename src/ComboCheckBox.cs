@@ -1,0 +1,49 @@
+using System.Linq;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Interactivity;
+using System.Windows.Markup;
+
+namespace Jalmenex.GeneralData
+{
+    public sealed class ComboCheckBox : ComboBox
+    {
+        /// <summary>
+        /// Binds two-way by default, so a binding writes back without Mode=TwoWay.
+        /// </summary>
+        public static readonly DependencyProperty ValueProperty =
+            DependencyProperty.Register("Value", typeof(object), typeof(ComboCheckBox), new FrameworkPropertyMetadata(null, null, null)
+        {
+            BindsTwoWayByDefault = true,
+            PropertyChangedCallback = (d, e) =>
+            {
+                var cb = d as ComboCheckBox;
+
+                // Each item must be a ComboBoxItem with an int Tag, and Value must unbox to int. A
+                // null Value fails this cast.
+                foreach (ComboBoxItem item in cb.Items)
+                {
+                    // Selected when Tag shares any bit with Value. With Value 6, Tag 4 gives 4 & 6
+                    // = 4 and is selected, while Tag 1 gives 0.
+                    bool isSelected = !((((int)item.Tag) & ((int)e.NewValue)) == 0);
+                    if (isSelected != item.IsSelected)
+                    {
+                        item.IsSelected = isSelected;
+                    }
+                }
+
+                string[] selected = cb.Items.Cast<ComboBoxItem>().Where(ci => ci.IsSelected).Select(ci => ci.Content.ToString()).ToArray();
+
+                // Contents are joined in item order, e.g. "Read, Write". The result is empty when
+                // nothing is selected.
+                cb.Text = string.Join(", ", selected);
+            }
+        });
+
+        public object Value
+        {
+            get { return (object)GetValue(ValueProperty); }
+            set { SetValue(ValueProperty, value); }
+        }
+    }
+}

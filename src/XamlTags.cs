@@ -1,0 +1,12 @@
+namespace Jalmenex.GeneralData
+{
+    public sealed class XamlTags
+    {
+        private XamlTags()
+        {
+        }
+
+        public const string LineBreak = "<LineBreak/>";
+
+    }
+}
