@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Windows.Data;
 
 namespace Jalmenex.GeneralData.Converters
@@ -20,7 +21,9 @@ namespace Jalmenex.GeneralData.Converters
         public object Convert(object value, Type targetType,
             object parameter, System.Globalization.CultureInfo culture)
         {
-            return null;
+            var field = value == null ? null : value.GetType().GetField(value.ToString());
+            var desc = field == null ? null : (DescriptionAttribute)Attribute.GetCustomAttribute(field, typeof(DescriptionAttribute));
+            return desc != null ? desc.Description : value;
         }
 
         /// <summary>
