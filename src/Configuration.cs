@@ -17,6 +17,7 @@ namespace Jalmenex.GeneralData
     [XmlInclude(typeof(EnumType))]
     public class Configuration : IConfiguration
     {
+        [field: NonSerialized]
         public event EventHandler ConfigurationChanged;
 
         /// <summary>

@@ -109,7 +109,7 @@ namespace Jalmenex.GeneralData
                      {
                          // Closing writes every linked parameter's value before the marker
                          // shrinks.
-                         foreach (var item in o.parameters)
+                         foreach (var item in o.Parameters)
                          {
                              item.AplyValue();
                          }
@@ -162,12 +162,24 @@ namespace Jalmenex.GeneralData
         [SecurityPermission(SecurityAction.Demand, SerializationFormatter = true)]
         private Marker(SerializationInfo info, StreamingContext context) : this()
         {
-            // If an entry is missing, the SerializationException is swallowed. That entry and any
-            // entries read after it keep their defaults.
+            // If an entry is missing, the SerializationException is swallowed. That entry keeps its
+            // default, and the other entries are still read.
             try
             {
                 linkedParameters = info.GetValue("LinkedParameters", typeof(List<int>)) as List<int>;
+            }
+            catch (SerializationException)
+            {
+            }
+            try
+            {
                 Location = (Point) info.GetValue("Location", typeof (Point));
+            }
+            catch (SerializationException)
+            {
+            }
+            try
+            {
                 Title = info.GetValue("Title", typeof (string)) as string;
             }
             catch (SerializationException)
@@ -194,7 +206,7 @@ namespace Jalmenex.GeneralData
         public bool ExistParameter(int id)
         {
             // This answers from the ids last saved or loaded, not from the live Parameters
-            // collection.
+            // collection, and holds no id before either.
             return linkedParameters.IndexOf(id) >= 0;
         }
 
@@ -298,7 +310,7 @@ namespace Jalmenex.GeneralData
 
                     Hide();
 
-                }, () => parameters.Any(param => param.CanAply)));
+                }, () => Parameters.Any(param => param.CanAply)));
             }
         }
 
@@ -367,7 +379,7 @@ namespace Jalmenex.GeneralData
             }
         }
         private ObservableCollection<IParameterViewModel> parameters;
-        private List<int> linkedParameters;
+        private List<int> linkedParameters = new List<int>();
         private ICommand commandClose;
         private ICommand commandAply;
         #endregion Fields 

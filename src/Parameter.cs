@@ -16,9 +16,13 @@ namespace Jalmenex.GeneralData
 
     #region Events
 
+    [field: NonSerialized]
     public event EventHandler ValueChanged;
+    [field: NonSerialized]
     public event EventHandler NameChanged;
+    [field: NonSerialized]
     public event EventHandler ParameterChanged;
+    [field: NonSerialized]
     public event EventHandler VisualObjectChanged;
 
     #endregion Events

@@ -15,6 +15,7 @@ namespace Jalmenex.GeneralData
         /// <summary>
         /// Событие, возникающее при десериализации объекта.
         /// </summary>
+        [field: NonSerialized]
         public event EventHandler DeserializedSuccessfully;
         /// <summary>
         /// Объекты, хранящиеся в менеджере сериализации.
@@ -133,8 +134,7 @@ namespace Jalmenex.GeneralData
             // Serializes concurrent loads on one manager; saving takes no lock.
             lock (lockStream)
             {
-                // Unlike SaveToStream this passes extraTypes even when null.
-                XmlSerializer serializer = new XmlSerializer(typeof(List<Section>), extraTypes);
+                XmlSerializer serializer = extraTypes != null ? new XmlSerializer(typeof(List<Section>), extraTypes) : new XmlSerializer(typeof(List<Section>));
                 // Rewinds a seekable stream before reading; a non-seekable one throws when
                 // Position is read.
                 if (stream.Position > 0) stream.Position = 0;

@@ -15,15 +15,17 @@ namespace Jalmenex.GeneralData
                 new FrameworkPropertyMetadata(new PropertyChangedCallback((d, e) =>
                     {
                         FrameworkElement element = d as FrameworkElement;
-                        Selector list = e.NewValue as Selector;
-                        // A handler is added on every change of the value and never removed, so
-                        // setting it twice selects twice per focus.
-                        element.GotFocus += (a, b) =>
-                            {
-                                // Only works when the row's DataContext is one of the list's
-                                // items.
-                                list.SelectedItem = element.DataContext;
-                            };
+                        // A handler is added when a list is set over none. It selects in the list
+                        // set at focus time, and in none once the value is cleared.
+                        if (e.OldValue == null)
+                            element.GotFocus += (a, b) =>
+                                {
+                                    Selector list = GetParentList(element);
+                                    // Only works when the row's DataContext is one of the list's
+                                    // items.
+                                    if (list != null)
+                                        list.SelectedItem = element.DataContext;
+                                };
                     })));
 
         public static void SetParentList(DependencyObject obj, Selector value)

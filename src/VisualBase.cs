@@ -60,7 +60,7 @@ namespace Jalmenex.GeneralData
             get
             {
                 if (rectangle == Rect.Empty)
-                    rectangle = new Rect(Location.X - Marker.Width / 2, Location.Y - Marker.Height, Marker.Width, Marker.Height);
+                    return new Rect(Location.X - Marker.Width / 2, Location.Y - Marker.Height, Marker.Width, Marker.Height);
                 return rectangle;
             }
         }

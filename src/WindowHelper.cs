@@ -16,12 +16,14 @@ namespace Jalmenex.GeneralData
                 PropertyChangedCallback = new PropertyChangedCallback((d, e) =>
                 {
                     Window wnd = d as Window;
-                    if (wnd != null)
+                    if (wnd != null && (bool)e.NewValue)
                     {
                         wnd.RenderTransform = new ScaleTransform();
                         wnd.RenderTransformOrigin = new Point(0.5, 0.5);
                         wnd.Loaded += (a, b) =>
                         {
+                            if (!GetIsOpenCloseAnimation(wnd))
+                                return;
                             wnd.RenderTransform.SetValue(ScaleTransform.ScaleXProperty, 0.1);
                             wnd.RenderTransform.SetValue(ScaleTransform.ScaleYProperty, 0.1);
                             var ge = new System.Windows.Media.Animation.DoubleAnimation(1, TimeSpan.FromSeconds(0.5))
@@ -48,7 +50,7 @@ namespace Jalmenex.GeneralData
 
                         wnd.Closing += (s, ea) =>
                             {
-                                if (!closed)
+                                if (!closed && GetIsOpenCloseAnimation(wnd))
                                 {
                                     closed = true;
                                     var da = new System.Windows.Media.Animation.DoubleAnimation(0.02, TimeSpan.FromSeconds(0.3))

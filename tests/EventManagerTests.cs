@@ -1,4 +1,5 @@
 using System;
+using System.Threading.Tasks;
 using Managers;
 using Xunit;
 
@@ -58,6 +59,34 @@ namespace Jalmenex.GeneralData.Tests
 
             Assert.Null(manager["one"]);
             Assert.Null(manager["two"]);
+        }
+
+        [Fact]
+        public void IndexerFindsAKeyWhileAnotherThreadAddsKeys()
+        {
+            int misses = 0;
+            for (int round = 0; round < 10; round++)
+            {
+                var manager = new EventManager();
+                manager.AddHandler("key", new EventHandler(OnEvent));
+                Task writer = Task.Run(() =>
+                {
+                    for (int i = 0; i < 100000; i++)
+                    {
+                        manager.AddHandler(i, new EventHandler(OnEvent));
+                    }
+                });
+                while (!writer.IsCompleted)
+                {
+                    if (manager["key"] == null)
+                    {
+                        misses++;
+                    }
+                }
+                writer.Wait();
+            }
+
+            Assert.Equal(0, misses);
         }
 
         private void OnEvent(object sender, EventArgs e)

@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Runtime.Serialization.Formatters.Binary;
 using Xunit;
 
 namespace Jalmenex.GeneralData.Tests
@@ -42,6 +44,22 @@ namespace Jalmenex.GeneralData.Tests
             parameter.Id = 1;
 
             Assert.Empty(raised);
+        }
+
+        [Fact]
+        public void BinarySerializationLeavesSubscribersOut()
+        {
+            var parameter = new Parameter("Speed", 1) { Value = 5 };
+            Record(parameter);
+            var formatter = new BinaryFormatter();
+            var stream = new MemoryStream();
+
+            formatter.Serialize(stream, parameter);
+            stream.Position = 0;
+            var loaded = (Parameter)formatter.Deserialize(stream);
+
+            Assert.Equal("Speed", loaded.Name);
+            Assert.Equal(5, loaded.Value);
         }
 
         private static List<string> Record(Parameter parameter)

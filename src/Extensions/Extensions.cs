@@ -42,6 +42,7 @@ namespace Jalmenex.GeneralData.Extensions
         {
             var bitmap = icon.ToBitmap();
             var hBitmap = bitmap.GetHbitmap();
+            bitmap.Dispose();
 
             var wpfBitmap = Imaging.CreateBitmapSourceFromHBitmap(
                 hBitmap,
@@ -58,7 +59,7 @@ namespace Jalmenex.GeneralData.Extensions
 
         public static T FindParent<T>(this DependencyObject current) where T : DependencyObject
         {
-            while (current != null && current.GetType() != typeof(T))
+            while (current != null && !(current is T))
                 current = VisualTreeHelper.GetParent(current);
             return current as T;
         }
@@ -84,7 +85,7 @@ namespace Jalmenex.GeneralData.Extensions
 
         public static string ToXaml(this string text)
         {
-            return String.IsNullOrEmpty(text) ? null : text.Replace("<", "&lt;").Replace(">", "&gt;");
+            return String.IsNullOrEmpty(text) ? null : text.Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;");
         }
 
         public static void Clear<T>(this ObservableCollection<T> collection, Func<T, bool> predicate)

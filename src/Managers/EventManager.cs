@@ -106,7 +106,10 @@ namespace Managers
         private Delegate GetHandler(object key)
         {
             Delegate d;
-            mapEvents.TryGetValue(key, out d);
+            lock (eventLock)
+            {
+                mapEvents.TryGetValue(key, out d);
+            }
             return d;
         }
 
