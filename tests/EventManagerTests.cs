@@ -62,7 +62,7 @@ namespace Jalmenex.GeneralData.Tests
         }
 
         [Fact]
-        public void IndexerFindsAKeyWhileAnotherThreadAddsKeys()
+        public async Task IndexerFindsAKeyWhileAnotherThreadAddsKeys()
         {
             int misses = 0;
             for (int round = 0; round < 10; round++)
@@ -83,7 +83,7 @@ namespace Jalmenex.GeneralData.Tests
                         misses++;
                     }
                 }
-                writer.Wait();
+                await writer;
             }
 
             Assert.Equal(0, misses);
